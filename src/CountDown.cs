@@ -1,0 +1,66 @@
+using System.Collections;
+using UnityEngine;
+
+public class CountDown : MonoBehaviour
+{
+	public static CountDown Instance;
+	void TimeUpdate (float time)
+	{
+		count += time;
+	}
+	
+	void Awake ()
+	{
+		Instance = this;
+	}
+		
+	private UILabel textMesh;
+	
+	void Start ()
+	{
+		textMesh = GetComponent<UILabel> ();
+		hasPlayedBuzzer = false;
+	}
+	
+	public static float count;
+	public int countDown;
+	
+	
+	public void StartCount ()
+	{
+		// The first tick comes after one second, then one per second, so from 60 the 60th tick
+		// reaches 0.
+		count = 60;
+		InvokeRepeating ("IPhoneUpdate", 1, 1.0f);
+	}
+	
+	public static bool hasPlayedBuzzer = false;
+	
+	public static float endTime = 0.0f;
+	
+	void IPhoneUpdate ()
+	{
+		if ((--count) == 0) {
+			if (!hasPlayedBuzzer) {
+				GameObject.Find ("SoundGameOver").audio.Play ();
+				hasPlayedBuzzer = true;
+				StartCoroutine("GameOver");
+			}
+			CancelInvoke ("IPhoneUpdate");
+		}
+		
+		// On the final tick the buzzer flag is already set, so the label keeps "TIME : 1".
+		if (!hasPlayedBuzzer) {
+			textMesh.text = "TIME : " + count.ToString ();
+		}
+	}
+	
+	IEnumerator GameOver ()
+	{
+		GameObject.Find("btnPauseAndGameOverHolder").transform.GetChild(0).gameObject.SetActiveRecursively(false);
+		GameObject.Find("GameOver").SetActiveRecursively(true);
+		// The game-over panel shows for one second before the manager is told.
+		yield return new WaitForSeconds(1);
+		GameManager.Instance.GameOver ();
+	}
+}

@@ -1,0 +1,39 @@
+using UnityEngine;
+
+public class CountUp : MonoBehaviour
+{
+
+	private float countDown = 0.0f;
+	private UILabel textMesh;
+	private float startTime;
+
+
+	public float callGameOverWaitTime = 3f;
+
+	void Start ()
+	{
+		textMesh = GetComponent<UILabel> ();
+	}
+
+	public void StartCount ()
+	{
+		// The first tick fires at once, so the label reads -1, then 0 a second later.
+		countDown = -2.0f;
+		InvokeRepeating ("UpdateTimer", 0, 1.0f);
+	}
+
+	void UpdateTimer ()
+	{
+		// Ticks keep firing after game over, but the count stops.
+		if (!GameManager.hasCalledGameOver) {
+			countDown++;
+			textMesh.text = "TIME : " + countDown.ToString ("f0");
+			GameManager.Instance.currentTime = countDown;
+		}
+	}
+
+	public void EndGameFromOtherScript ()
+	{
+		StartCoroutine ("WaitThenCallGameOver");
+	}
+}

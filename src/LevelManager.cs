@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class LevelManager : MonoBehaviour
+{
+	public LevelManager ()
+	{
+	}
+
+	void Start ()
+	{
+	}
+
+	void Update ()
+	{
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class LoadSceneResources : MonoBehaviour {
+		
+	void Start () {
+	
+	}
+	
+	void LoadSkyBox (string folderName) {
+	}	
+}
