@@ -49,10 +49,7 @@ public class CountDown : MonoBehaviour
 			CancelInvoke ("IPhoneUpdate");
 		}
 		
-		// On the final tick the buzzer flag is already set, so the label keeps "TIME : 1".
-		if (!hasPlayedBuzzer) {
-			textMesh.text = "TIME : " + count.ToString ();
-		}
+		textMesh.text = "TIME : " + count.ToString ();
 	}
 	
 	IEnumerator GameOver ()

@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 
 public class CountUp : MonoBehaviour
@@ -17,8 +18,8 @@ public class CountUp : MonoBehaviour
 
 	public void StartCount ()
 	{
-		// The first tick fires at once, so the label reads -1, then 0 a second later.
-		countDown = -2.0f;
+		// The first tick fires at once, so the label reads 0, then 1 a second later.
+		countDown = -1.0f;
 		InvokeRepeating ("UpdateTimer", 0, 1.0f);
 	}
 
@@ -35,5 +36,11 @@ public class CountUp : MonoBehaviour
 	public void EndGameFromOtherScript ()
 	{
 		StartCoroutine ("WaitThenCallGameOver");
+	}
+
+	IEnumerator WaitThenCallGameOver ()
+	{
+		yield return new WaitForSeconds (callGameOverWaitTime);
+		GameManager.Instance.GameOver ();
 	}
 }

@@ -16,6 +16,7 @@ public class LoaderCheckPaidGame : MonoBehaviour
 		PlayerPrefs.Save ();
 		
 		slider = gameObject.GetComponent<UISlider>();
+		loadOp = Application.LoadLevelAsync (GameManager.sCurrentLevel);
 		InvokeRepeating ("count", 0.01f, 0.01f);
 	}
 	

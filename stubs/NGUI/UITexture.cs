@@ -1,0 +1,7 @@
+// Stands in for NGUI's UITexture: a widget that shows a texture; nothing is drawn.
+using UnityEngine;
+
+public class UITexture : MonoBehaviour {
+	
+	public Texture mainTexture;
+}

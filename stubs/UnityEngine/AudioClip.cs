@@ -1,0 +1,5 @@
+// Stands in for UnityEngine.AudioClip.
+namespace UnityEngine;
+
+public class AudioClip : Object {
+}

@@ -1,0 +1,5 @@
+// Stands in for UnityEngine.GUISkin.
+namespace UnityEngine;
+
+public class GUISkin : Object {
+}

@@ -1,0 +1,7 @@
+// Stands in for UnityEngine.QualitySettings: nothing is drawn.
+namespace UnityEngine;
+
+public class QualitySettings {
+	
+	public static int antiAliasing;
+}

@@ -1,0 +1,5 @@
+// Stands in for UnityEngine.Texture.
+namespace UnityEngine;
+
+public class Texture : Object {
+}

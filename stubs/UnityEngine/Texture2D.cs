@@ -1,0 +1,5 @@
+// Stands in for UnityEngine.Texture2D.
+namespace UnityEngine;
+
+public class Texture2D : Texture {
+}

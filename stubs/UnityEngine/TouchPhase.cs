@@ -1,0 +1,10 @@
+// Stands in for UnityEngine.TouchPhase.
+namespace UnityEngine;
+
+public enum TouchPhase {
+	Began,
+	Moved,
+	Stationary,
+	Ended,
+	Canceled
+}
