@@ -57,6 +57,7 @@ public class LevelTests : SceneTest {
 		Assert.False (GameManager.hasCalledGameOver);
 		bales [1].SendMessage ("OnCollisionEnter", new Collision { gameObject = car });
 		Host.Step (Frame);
+		Assert.False (bales [1].collider.enabled);
 		Assert.True (GameManager.hasCalledGameOver);
 	}
 	

@@ -27,9 +27,9 @@ public class MenuTests : SceneTest {
 	static void ShowsTheLoadInTenSteps (GameObject loader) {
 		UISlider slider = loader.GetComponent<UISlider> ();
 		loader.SetActive (true);
-		Run (6 * Frame);
-		Assert.InRange (slider.sliderValue * 9f, 1f, 8f);
-		Assert.Equal (System.Math.Round (slider.sliderValue * 9f), slider.sliderValue * 9f, 4);
+		// Half way the load is at 0.4, which shows as the fifth of the ten steps.
+		Run (5 * Frame);
+		Assert.Equal (4f / 9f, slider.sliderValue, 4);
 		Assert.Null (Application.loadedLevelName);
 		Run (10 * Frame);
 		Assert.Equal (1f, slider.sliderValue);

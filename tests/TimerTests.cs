@@ -56,8 +56,9 @@ public class TimerTests : SceneTest {
 		Assert.Single (buzzer.played);
 		Assert.False (pause.activeSelf);
 		Assert.True (panelText.activeSelf);
+		Run (0.9f);
 		Assert.False (GameManager.hasCalledGameOver);
-		Run (1f);
+		Run (0.1f);
 		Assert.True (GameManager.hasCalledGameOver);
 		Assert.Single (buzzer.played);
 	}
