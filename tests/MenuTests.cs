@@ -50,6 +50,7 @@ public class MenuTests : SceneTest {
 		go.AddComponent<CheckUnlock> ().Holder = holder;
 		GameObject free = Loader<LoaderCheckPaidGame> ();
 		free.GetComponent<LoaderCheckPaidGame> ().IsFree = true;
+		// A fresh install, then the free build, leave it locked; the paid build unlocks it.
 		foreach (GameObject loader in new[] { free, Loader<LoaderCheckPaidGame> () }) {
 			go.SetActive (true);
 			Assert.False (holder.activeSelf);

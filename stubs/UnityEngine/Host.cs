@@ -16,14 +16,14 @@ public static class Host {
 	
 	/// <summary>
 	/// Start for new scripts, Update, the due Invokes and coroutines, LateUpdate, the level
-	/// loads, then the destroys that are due.
+	/// loads, then the destroys that are due. Scripts hidden earlier in the frame are skipped.
 	/// </summary>
 	public static void Step (float seconds) {
 		Time.deltaTime = seconds;
 		Time.time += seconds;
 		frame++;
 		foreach (MonoBehaviour b in Live ()) {
-			if (!b.started) {
+			if (!b.started && b.gameObject.activeInHierarchy) {
 				b.started = true;
 				IEnumerator routine = Send (b, "Start", null) as IEnumerator;
 				if (routine != null) {
@@ -32,7 +32,9 @@ public static class Host {
 			}
 		}
 		foreach (MonoBehaviour b in Live ()) {
-			Send (b, "Update", null);
+			if (b.started && b.gameObject.activeInHierarchy) {
+				Send (b, "Update", null);
+			}
 		}
 		foreach (Routine r in routines.ToArray ()) {
 			// A small margin keeps float sums of frame lengths from missing a due time.
@@ -41,7 +43,9 @@ public static class Host {
 			}
 		}
 		foreach (MonoBehaviour b in Live ()) {
-			Send (b, "LateUpdate", null);
+			if (b.started && b.gameObject.activeInHierarchy) {
+				Send (b, "LateUpdate", null);
+			}
 		}
 		foreach (AsyncOperation load in loads.ToArray ()) {
 			load.Advance ();
