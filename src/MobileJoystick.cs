@@ -209,9 +209,9 @@ public class MobileJoystick : MonoBehaviour
 		// Example: anchor (0.2,0.3) with a drag to (0.4,0.3) is clamped to (0.3,0.3), giving
 		// output (1,0).
 		if (Vector3.Distance (anchor, downPosition) > max) {
-			Vector3 _minus = downPosition - anchor;
-			_minus.Normalize ();
-			return _minus * max + anchor;
+			Vector3 direction = downPosition - anchor;
+			direction.Normalize ();
+			return direction * max + anchor;
 		} else {
 			return downPosition;
 		}
@@ -225,19 +225,17 @@ public class MobileJoystick : MonoBehaviour
 	/// </summary>
 	void SetRotationAnchor (Vector3 newRot)
 	{
-		Transform trans = rotationbg.transform;
-		Vector3 thisIsAMoonMan = new Vector3 (newRot.x / Screen.width, newRot.y / Screen.height, 0);
-		rotationjoystick.transform.position = thisIsAMoonMan;
-		trans.position = thisIsAMoonMan;
+		Vector3 anchor = new Vector3 (newRot.x / Screen.width, newRot.y / Screen.height, 0);
+		rotationjoystick.transform.position = anchor;
+		rotationbg.transform.position = anchor;
 		rotation = Vector2.zero;
 	}
 	
 	void SetMovementAnchor (Vector3 newPos)
 	{
-		Transform trans = movementbg.transform;
-		Vector3 thisIsAMotherScott = new Vector3 (newPos.x / Screen.width, newPos.y / Screen.height, 0);
-		movementjoystick.transform.position = thisIsAMotherScott;
-		trans.position = thisIsAMotherScott;
+		Vector3 anchor = new Vector3 (newPos.x / Screen.width, newPos.y / Screen.height, 0);
+		movementjoystick.transform.position = anchor;
+		movementbg.transform.position = anchor;
 		position = Vector2.zero;
 	}
 	
