@@ -54,12 +54,10 @@ public class FollowShadow : MonoBehaviour
 	
 	void ScaleShadow (float distanceFromGround) {
 		
-		Vector3 scaleToUse = Vector3.one * distanceFromGround;
-		
 		// Floor minus object height, so the value shrinks as the object rises.
-		float newScale = BottomFloor.transform.position.y - thisTransform.position.y;
+		float newScale = BottomFloor.position.y - thisTransform.position.y;
 		
-		newScale = newScale / 300 * 1;
+		newScale = newScale / 300;
 		
 		// Example: 30 units up gives -0.1 + 0.1039701 = 0.0039701; on the floor it is 0.1039701.
 		newScale = 0.1039701f + newScale;
