@@ -4,11 +4,11 @@ public class HayTrigger : MonoBehaviour
 {	
 	private bool triggered = false;
 	
-	LevelTwo lTwoScript;
+	LevelTwo levelTwo;
 	
 	void Start () {
 		// Needs an object tagged Level that carries LevelTwo.
-		lTwoScript = GameObject.FindGameObjectWithTag("Level").GetComponent<LevelTwo>();
+		levelTwo = GameObject.FindGameObjectWithTag("Level").GetComponent<LevelTwo>();
 	}
 	
 	/// <summary>
@@ -18,7 +18,7 @@ public class HayTrigger : MonoBehaviour
 	{
 		if (!triggered && other.tag == "Car") {
 			triggered = true;
-			lTwoScript.hayCount -= 1;
+			levelTwo.hayCount -= 1;
 			gameObject.renderer.enabled = false;
 			gameObject.collider.enabled = false;
 			// Clearing the tag stops the bale matching later tag searches.
@@ -32,7 +32,7 @@ public class HayTrigger : MonoBehaviour
 	
 		if (!triggered && collision.gameObject.tag == "Car") {
 			triggered = true;
-			lTwoScript.hayCount -= 1;
+			levelTwo.hayCount -= 1;
 			gameObject.renderer.enabled = false;
 			gameObject.collider.enabled = false;
 			gameObject.tag = string.Empty;
