@@ -14,11 +14,11 @@ public class CountDown : MonoBehaviour
 		Instance = this;
 	}
 		
-	private UILabel textMesh;
+	private UILabel label;
 	
 	void Start ()
 	{
-		textMesh = GetComponent<UILabel> ();
+		label = GetComponent<UILabel> ();
 		hasPlayedBuzzer = false;
 	}
 	
@@ -31,14 +31,14 @@ public class CountDown : MonoBehaviour
 		// The first tick comes after one second, then one per second, so from 60 the 60th tick
 		// reaches 0.
 		count = 60;
-		InvokeRepeating ("IPhoneUpdate", 1, 1.0f);
+		InvokeRepeating ("UpdateTimer", 1, 1.0f);
 	}
 	
 	public static bool hasPlayedBuzzer = false;
 	
 	public static float endTime = 0.0f;
 	
-	void IPhoneUpdate ()
+	void UpdateTimer ()
 	{
 		if ((--count) == 0) {
 			if (!hasPlayedBuzzer) {
@@ -46,10 +46,10 @@ public class CountDown : MonoBehaviour
 				hasPlayedBuzzer = true;
 				StartCoroutine("GameOver");
 			}
-			CancelInvoke ("IPhoneUpdate");
+			CancelInvoke ("UpdateTimer");
 		}
 		
-		textMesh.text = "TIME : " + count.ToString ();
+		label.text = "TIME : " + count.ToString ();
 	}
 	
 	IEnumerator GameOver ()

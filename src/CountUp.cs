@@ -4,8 +4,8 @@ using UnityEngine;
 public class CountUp : MonoBehaviour
 {
 
-	private float countDown = 0.0f;
-	private UILabel textMesh;
+	private float count = 0.0f;
+	private UILabel label;
 	private float startTime;
 
 
@@ -13,13 +13,13 @@ public class CountUp : MonoBehaviour
 
 	void Start ()
 	{
-		textMesh = GetComponent<UILabel> ();
+		label = GetComponent<UILabel> ();
 	}
 
 	public void StartCount ()
 	{
 		// The first tick fires at once, so the label reads 0, then 1 a second later.
-		countDown = -1.0f;
+		count = -1.0f;
 		InvokeRepeating ("UpdateTimer", 0, 1.0f);
 	}
 
@@ -27,9 +27,9 @@ public class CountUp : MonoBehaviour
 	{
 		// Ticks keep firing after game over, but the count stops.
 		if (!GameManager.hasCalledGameOver) {
-			countDown++;
-			textMesh.text = "TIME : " + countDown.ToString ("f0");
-			GameManager.Instance.currentTime = countDown;
+			count++;
+			label.text = "TIME : " + count.ToString ("f0");
+			GameManager.Instance.currentTime = count;
 		}
 	}
 

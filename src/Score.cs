@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class Score : MonoBehaviour
 {
-	private UILabel textMesh;
+	private UILabel label;
 	
 	public static int score;
 	public static int lastScore;
@@ -18,12 +18,12 @@ public class Score : MonoBehaviour
 	void ScoreUpdate (int s)
 	{
 		score = s;
-		textMesh.text = Name + " : " + s.ToString ();
+		label.text = Name + " : " + s.ToString ();
 	}
 	
 	void Start ()
 	{
 		score = 0;
-		textMesh = GetComponent<UILabel> ();
+		label = GetComponent<UILabel> ();
 	}
 }
