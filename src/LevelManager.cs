@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class LevelManager : MonoBehaviour
 {
-	public LevelManager ()
-	{
-	}
-
 	void Start ()
 	{
 	}

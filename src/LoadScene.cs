@@ -6,10 +6,6 @@ public class LoadScene : MonoBehaviour
 
 	public string SceneName = string.Empty;
 
-	public LoadScene ()
-	{
-	}
-
 	void Start ()
 	{
 	}

@@ -27,9 +27,7 @@ public class LoadSkyBox : MonoBehaviour
 		
 		// The chosen object's name picks the sky. Any name other than 2, 7 or 8 leaves the six
 		// textures as they were.
-		string skyBoxWasPlayerChoice = skyBoxChoosen.gameObject.name;
-		
-		switch (skyBoxWasPlayerChoice) {
+		switch (skyBoxChoosen.name) {
 		case "2":
 			path = "Sky_02";
 			// The file numbers map to faces: 0000 front, 0001 up, 0002 back, 0003 down, 0004

@@ -23,8 +23,6 @@ public class GameObject : Object {
 		Host.scene.Add (this);
 	}
 	
-	public GameObject gameObject { get { return this; } }
-	
 	public bool activeInHierarchy {
 		get { return activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
 	}
